@@ -27,7 +27,8 @@ public struct Vector3
 public struct Quaternion
 {
     N.Quaternion value;
-    public static Quaternion AngleAxis(float angle, Vector3 axis) => new Quaternion { value = N.Quaternion.CreateFromAxisAngle(new N.Vector3(axis.x, axis.y, axis.z), angle * MathF.PI / 180) };
+    public static Quaternion AngleAxis(float angle, Vector3 axis) =>
+        new Quaternion { value = N.Quaternion.CreateFromAxisAngle(new N.Vector3(axis.x, axis.y, axis.z), angle * MathF.PI / 180) };
     public static Quaternion operator *(Quaternion a, Quaternion b) => new Quaternion { value = a.value * b.value };
     public static Vector3 operator *(Quaternion rotation, Vector3 point)
     {
@@ -52,9 +53,11 @@ public class Transform
     public void LookAt(Transform target)
     {
         Vector3 f = target.position + position * -1;
-        localRotation = Quaternion.AngleAxis(MathF.Atan2(f.x, f.z) * 180 / MathF.PI, Vector3.up) * Quaternion.AngleAxis(-MathF.Asin(f.y / f.magnitude) * 180 / MathF.PI, Vector3.right);
+        localRotation = Quaternion.AngleAxis(MathF.Atan2(f.x, f.z) * 180 / MathF.PI, Vector3.up) *
+            Quaternion.AngleAxis(-MathF.Asin(f.y / f.magnitude) * 180 / MathF.PI, Vector3.right);
     }
-    public void Rotate(float x, float y, float z) => localRotation *= Quaternion.AngleAxis(y, Vector3.up) * Quaternion.AngleAxis(x, Vector3.right) * Quaternion.AngleAxis(z, new Vector3(0, 0, 1));
+    public void Rotate(float x, float y, float z) =>
+        localRotation *= Quaternion.AngleAxis(y, Vector3.up) * Quaternion.AngleAxis(x, Vector3.right) * Quaternion.AngleAxis(z, new Vector3(0, 0, 1));
 }
 
 public class Component { public Transform transform = new(); }
