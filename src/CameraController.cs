@@ -48,12 +48,12 @@ public class CameraController : MonoBehaviour
             mouseLook.y = Mathf.Clamp(mouseLook.y, -90f, 90f);
 
             // rotate around the vertical axis from the mouse position
-            Quaternion Person = Quaternion.AngleAxis(mouseLook.x, Vector3.up);
-            Quaternion Camera = Quaternion.AngleAxis(-mouseLook.y, Vector3.right); //rotate on plane
+            Quaternion yaw = Quaternion.AngleAxis(mouseLook.x, Vector3.up);
+            Quaternion pitch = Quaternion.AngleAxis(-mouseLook.y, Vector3.right); //rotate on plane
 
             // Yaw is applied before pitch, so pitch always turns about the camera's own right axis
             // and never rolls the view.
-            transform.localRotation = Person * Camera;
+            transform.localRotation = yaw * pitch;
 
             //////////movement script /////////
 
